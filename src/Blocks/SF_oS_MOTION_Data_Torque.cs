@@ -71,8 +71,6 @@ namespace Blocks
 		{
             bool errorActive = false;
             bool anyError = false;
-            bool errorSelect = false;
-            bool use4Byte = false;
             bool only4ByteActive = false;
 			ushort diagInactive = __CONST_WORD_32769;
 			ushort diagActive = ACTF.__ACTF(Activate, __CONST_WORD_32768, __CONST_WORD_0);
@@ -90,11 +88,9 @@ namespace Blocks
             SF_oS_PROFILE_IN_4Byte_1.__SF_oS_PROFILE_IN_4Byte();
 			diag4Byte = SF_oS_PROFILE_IN_4Byte_1.DiagCode;
 			only4ByteActive = (diagInactive == diag2Byte)&(diagActive == diag4Byte);
-			use4Byte = only4ByteActive;
 			anyError = !(only4ByteActive ^ (diagInactive == diag4Byte)&(diagActive == diag2Byte))|(SF_oS_PROFILE_IN_2Byte_1.Error | SF_oS_PROFILE_IN_4Byte_1.Error);
-			errorSelect = anyError;
-			S_Is4Byte = ACTF.__ACTF(errorSelect, __CONST_SAFEBOOL_0, use4Byte);
-			S_Torque_4Byte = ACTF.__ACTF(errorSelect, __CONST_SAFEDINT_0, ACTF.__ACTF(use4Byte, SF_oS_PROFILE_IN_4Byte_1.S_VendorIN_4Byte, SF_oS_PROFILE_IN_2Byte_1.S_VendorIN_2Byte));
+			S_Is4Byte = ACTF.__ACTF(anyError, __CONST_SAFEBOOL_0, only4ByteActive);
+			S_Torque_4Byte = ACTF.__ACTF(anyError, __CONST_SAFEDINT_0, ACTF.__ACTF(only4ByteActive, SF_oS_PROFILE_IN_4Byte_1.S_VendorIN_4Byte, SF_oS_PROFILE_IN_2Byte_1.S_VendorIN_2Byte));
 			errorActive = anyError & Activate;
 			Error = errorActive;
 			DiagCode = ACTF.__ACTF(errorActive, __CONST_WORD_49153, ACTF.__ACTF(SF_oS_PROFILE_IN_2Byte_1.Ready & SF_oS_PROFILE_IN_4Byte_1.Ready, __CONST_WORD_32768, __CONST_WORD_0));
